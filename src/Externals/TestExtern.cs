@@ -23,12 +23,10 @@ namespace Externals
         }
 
         public static double[,] MatMult(double[,] A, double[,] B) {
-            var sz_a1 = A.GetLength(0);
+            var szC1 = A.GetLength(0);
             var sz_a2 = A.GetLength(1); // A[0].size()
             var sz_b1 = B.GetLength(0); // B.size()
-            var sz_b2 = B.GetLength(1); // B[0].size()
-            var szC1 = sz_a1;
-            var szC2 = sz_b2;
+            var szC2 = B.GetLength(1); // B[0].size()
             if (sz_a2 == sz_b1) {
                 var ret = new double[szC1, szC2];
                 for (var I = 0; I < szC1; I++)
